@@ -408,18 +408,18 @@ public partial class BrowserForm : Form
 
 		internal void ApplyEnabledState()
 		{
-			Owner.toolControl1.Enabled = IsEnabled;
-			Owner.toolControl2.Enabled = IsEnabled;
-			Owner.toolControl3.Enabled = IsEnabled;
-			Owner.toolControl4.Enabled = IsEnabled;
-			Owner.toolControl5.Enabled = IsEnabled;
-			Owner.toolControl6.Enabled = IsEnabled;
-			Owner.toolControl7.Enabled = IsEnabled;
-			Owner.toolControl8.Enabled = IsEnabled;
+			Owner.toolStripMenuItem1.Enabled = IsEnabled;
+			Owner.toolStripMenuItem7.Enabled = IsEnabled;
+			Owner.toolStrip1.Enabled = IsEnabled;
+			Owner.toolStripButton4.Enabled = IsEnabled;
+			Owner.toolStripButton5.Enabled = IsEnabled;
+			Owner.toolStripButton16.Enabled = IsEnabled;
+			Owner.toolStripButton17.Enabled = IsEnabled;
+			Owner.toolStripMenuItem14.Enabled = IsEnabled;
 			// The busy indicator and cancel button always take the opposite state of the tool
 			// controls.
-			Owner.busyIndicator.Visible = !IsEnabled;
-			Owner.cancelButton.Enabled = !IsEnabled;
+			Owner.panel3.Visible = !IsEnabled;
+			Owner.button1.Enabled = !IsEnabled;
 			// Re-enabling also navigates and clears every marker. Errors while clearing are
 			// reported only in debug mode and are otherwise swallowed.
 			if (IsEnabled)
@@ -580,7 +580,7 @@ public partial class BrowserForm : Form
 
 		internal void ApplyStatus()
 		{
-			Owner.statusLabel.Text = Status.Value;
+			Owner.toolStripStatusLabel1.Text = Status.Value;
 		}
 	}
 
@@ -604,7 +604,7 @@ public partial class BrowserForm : Form
 
 		internal void ApplyEnabled()
 		{
-			Owner.backButton.Enabled = IsEnabled;
+			Owner.toolStripButton1.Enabled = IsEnabled;
 		}
 	}
 
@@ -616,7 +616,7 @@ public partial class BrowserForm : Form
 
 		internal void ApplyForwardEnabled()
 		{
-			Owner.forwardButton.Enabled = CanGoForward;
+			Owner.toolStripButton2.Enabled = CanGoForward;
 		}
 	}
 
@@ -628,7 +628,7 @@ public partial class BrowserForm : Form
 
 		internal void ApplyAddress()
 		{
-			Owner.addressTextBox.Text = AddressState.Address;
+			Owner.toolStripTextBox1.Text = AddressState.Address;
 		}
 	}
 
@@ -640,7 +640,7 @@ public partial class BrowserForm : Form
 
 		internal void SetAddressText()
 		{
-			Owner.addressLabel.Text = Address;
+			Owner.label2.Text = Address;
 		}
 	}
 
@@ -652,7 +652,7 @@ public partial class BrowserForm : Form
 
 		internal void SetUrlText()
 		{
-			Owner.urlLabel.Text = Url;
+			Owner.label3.Text = Url;
 		}
 	}
 
@@ -756,7 +756,7 @@ public partial class BrowserForm : Form
 
 		internal void SetLabelText()
 		{
-			Owner.infoLabel.Text = Text;
+			Owner.label8.Text = Text;
 		}
 	}
 

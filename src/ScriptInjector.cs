@@ -1,0 +1,6 @@
+public static class ScriptInjector
+{
+	public static bool _bCodeInjected;
+
+	public static bool _bEditing = true;
+}

@@ -1,0 +1,122 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+// Runs one BrowserForm, as Program creates it, on its own UI thread for all tests, and reaches its
+// private members by reflection.
+public sealed class FormFixture : IDisposable
+{
+	private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+	public readonly BrowserForm Form;
+
+	public readonly string Pages = Path.Combine(Path.GetTempPath(), "extractor-pages");
+
+	public FormFixture()
+	{
+		Directory.CreateDirectory(Pages);
+		ManualResetEvent shown = new ManualResetEvent(false);
+		Thread thread = new Thread(delegate ()
+		{
+			Application.EnableVisualStyles();
+			BrowserForm form = new BrowserForm();
+			form.Shown += delegate { shown.Set(); };
+			Application.Run(form);
+		});
+		thread.SetApartmentState(ApartmentState.STA);
+		thread.Start();
+		shown.WaitOne();
+		Form = (BrowserForm)Application.OpenForms[0];
+		WaitUntil(() => !(bool)Get("isBusy") && Get("browser") != null);
+	}
+
+	public string Page(string name, string body)
+	{
+		string file = Path.Combine(Pages, name);
+		File.WriteAllText(file, "<html><head><title>" + name + "</title><style>body { margin: 0 } li { height: 30px }</style></head><body>" + body + "</body></html>");
+		return new Uri(file).AbsoluteUri;
+	}
+
+	public object Get(string name)
+	{
+		return UI(() => typeof(BrowserForm).GetField(name, Any).GetValue(Form));
+	}
+
+	public void Set(string name, object value)
+	{
+		UI(() => { typeof(BrowserForm).GetField(name, Any).SetValue(Form, value); return null; });
+	}
+
+	public object Call(string name, params object[] args)
+	{
+		return UI(() => typeof(BrowserForm).GetMethod(name, Any).Invoke(Form, args));
+	}
+
+	public object UI(Func<object> action)
+	{
+		return Form.Invoke(action);
+	}
+
+	public static object Enum(string name)
+	{
+		return System.Enum.Parse(typeof(BrowserForm).GetNestedType("ElementType", Any), name);
+	}
+
+	public static object Member(object target, string name)
+	{
+		return target.GetType().GetField(name, Any).GetValue(target);
+	}
+
+	// Loads a page as a user does: the address typed into the box, then Enter.
+	public void Open(string url)
+	{
+		Set("isBusy", true);
+		UI(() => { ((ToolStripTextBox)Get("toolStripTextBox1")).Text = url; return null; });
+		Call("toolStripTextBox1_KeyUp", null, new KeyEventArgs(Keys.Enter));
+		WaitUntil(() => !(bool)Get("isBusy") && Form.Text == Path.GetFileName(url));
+		Thread.Sleep(500);
+	}
+
+	// Closes the message box that the form shows, and gives its text.
+	public string CloseMessage()
+	{
+		string text = null;
+		WaitUntil(() =>
+		{
+			foreach (Form form in Application.OpenForms)
+			{
+				if (form != Form && form.Visible)
+				{
+					text = form.Controls.Count + form.Text;
+					UI(() => { form.Close(); return null; });
+					return true;
+				}
+			}
+			return false;
+		});
+		return text;
+	}
+
+	public static void WaitUntil(Func<bool> condition, int seconds = 30)
+	{
+		DateTime end = DateTime.Now.AddSeconds(seconds);
+		while (!condition())
+		{
+			Assert.True(DateTime.Now < end, "timed out");
+			Thread.Sleep(100);
+		}
+	}
+
+	public void Dispose()
+	{
+		UI(() => { Form.Close(); return null; });
+	}
+}
+
+[CollectionDefinition("form")]
+public class FormCollection : ICollectionFixture<FormFixture>
+{
+}
