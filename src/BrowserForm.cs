@@ -298,6 +298,8 @@ public partial class BrowserForm : Form
 		debugMode = ReadSetting(Strings.DebugSection, Strings.DebugKey) == Strings.SettingsValue;
 		splitterDistance = splitContainer1.SplitterDistance;
 		panel3.Visible = false;
+		// Mono paints a transparent strip black: give it the window's colour that it would show.
+		statusStrip1.BackColor = BackColor;
 		toolStripContainer1.Dock = DockStyle.Fill;
 		browser = new ChromiumWebBrowser(ReadSetting(Strings.BrowserSection, Strings.HomeKey));
 		toolStripContainer1.ContentPanel.Controls.Add(browser);
@@ -1186,7 +1188,8 @@ public partial class BrowserForm : Form
 		{
 			browser.Size = toolStripContainer1.ContentPanel.ClientSize;
 		}
-		toolStripTextBox1.Width = Math.Max(100, toolStrip1.Width - toolStripButton1.Width - toolStripButton2.Width - toolStripButton3.Width - 20);
+		// Mono lays the address box out at the width of its text box's minimum size.
+		toolStripTextBox1.TextBox.MinimumSize = new Size(Math.Max(100, toolStrip1.Width - 200), 0);
 	}
 
 	private void toolStripContainer1_ContentPanel_SizeChanged(object sender, EventArgs e)
@@ -1218,6 +1221,8 @@ public partial class BrowserForm : Form
 		{
 			splitterDistance = splitContainer1.SplitterDistance;
 		panel3.Visible = false;
+		// Mono paints a transparent strip black: give it the window's colour that it would show.
+		statusStrip1.BackColor = BackColor;
 			splitContainer1.Panel1MinSize = 0;
 			splitContainer1.SplitterDistance = 0;
 		}
