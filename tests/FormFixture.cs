@@ -36,7 +36,7 @@ public sealed class FormFixture : IDisposable
 	public string Page(string name, string body)
 	{
 		string file = Path.Combine(Pages, name);
-		File.WriteAllText(file, "<html><head><title>" + name + "</title><style>body { margin: 0 } li { height: 30px }</style></head><body>" + body + "</body></html>");
+		File.WriteAllText(file, "<html><head><title>" + name + "</title><style>body { margin: 0 } ul { margin: 0; padding: 0; list-style: none } li { height: 30px }</style></head><body>" + body + "</body></html>");
 		return new Uri(file).AbsoluteUri;
 	}
 
@@ -80,6 +80,35 @@ public sealed class FormFixture : IDisposable
 		Thread.Sleep(500);
 	}
 
+	// Right-clicks the page picture at x, y as the mouse does.
+	public void RightClick(int x, int y)
+	{
+		object browser = Get("browser");
+		UI(() => typeof(Control).GetMethod("OnMouseUp", Any).Invoke(browser, new object[] { new MouseEventArgs(MouseButtons.Right, 1, x, y, 0) }));
+		Thread.Sleep(1000);
+	}
+
+	public void Press(string button)
+	{
+		UI(() => { ((ToolStripItem)Get(button)).PerformClick(); return null; });
+	}
+
+	public void NewProject()
+	{
+		Call("toolStripMenuItem2_Click", null, EventArgs.Empty);
+	}
+
+	public System.Collections.IList Elements()
+	{
+		return (System.Collections.IList)Get("elements");
+	}
+
+	public string Describe(int index)
+	{
+		object element = Elements()[index];
+		return Member(element, "Name") + " " + Member(element, "Type") + " " + Member(element, "Path") + " " + Member(element, "Detail");
+	}
+
 	// Closes the message box that the form shows, and gives its text.
 	public string CloseMessage()
 	{
@@ -90,7 +119,11 @@ public sealed class FormFixture : IDisposable
 			{
 				if (form != Form && form.Visible)
 				{
-					text = form.Controls.Count + form.Text;
+					text = form.Text;
+					foreach (FieldInfo field in form.GetType().GetFields(Any))
+					{
+						text += " " + (field.GetValue(form) as string);
+					}
 					UI(() => { form.Close(); return null; });
 					return true;
 				}
