@@ -192,16 +192,27 @@ namespace CefSharp.WinForms
 			Act(delegate (IPage p) { return p.GoForwardAsync(); });
 		}
 
-		public async Task<string> GetSourceAsync()
+		public Task<string> GetSourceAsync()
 		{
-			IPage p = await page.ConfigureAwait(false);
-			return await p.GetContentAsync().ConfigureAwait(false);
+			return Read(delegate (IPage p) { return p.GetContentAsync(); });
 		}
 
-		public async Task<string> GetTextAsync()
+		public Task<string> GetTextAsync()
 		{
-			IPage p = await page.ConfigureAwait(false);
-			return await p.EvaluateExpressionAsync<string>("document.body ? document.body.innerText : ''").ConfigureAwait(false);
+			return Read(delegate (IPage p) { return p.EvaluateExpressionAsync<string>("document.body ? document.body.innerText : ''"); });
+		}
+
+		// Like CefSharp, gives what the page has now, and an empty text while it is being replaced.
+		private async Task<string> Read(Func<IPage, Task<string>> read)
+		{
+			try
+			{
+				return await read(await page.ConfigureAwait(false)).ConfigureAwait(false);
+			}
+			catch (Exception)
+			{
+				return "";
+			}
 		}
 
 		public async Task<JavascriptResponse> EvaluateScriptAsync(string script)

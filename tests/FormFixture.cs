@@ -13,13 +13,15 @@ public sealed class FormFixture : IDisposable
 
 	public readonly BrowserForm Form;
 
+	private readonly Thread thread;
+
 	public readonly string Pages = Path.Combine(Path.GetTempPath(), "extractor-pages");
 
 	public FormFixture()
 	{
 		Directory.CreateDirectory(Pages);
 		ManualResetEvent shown = new ManualResetEvent(false);
-		Thread thread = new Thread(delegate ()
+		thread = new Thread(delegate ()
 		{
 			Application.EnableVisualStyles();
 			BrowserForm form = new BrowserForm();
@@ -146,6 +148,7 @@ public sealed class FormFixture : IDisposable
 	public void Dispose()
 	{
 		UI(() => { Form.Close(); return null; });
+		thread.Join();
 	}
 }
 
