@@ -1012,7 +1012,7 @@ public partial class BrowserForm : Form
 
 	private static bool IsNewer(string version)
 	{
-		return new Version(version) > new Version(Application.ProductVersion);
+		return new Version(version) > new Version(Application.ProductVersion.Split('+')[0]);
 	}
 
 	private void toolStripMenuItem14_Click(object sender, EventArgs e)
