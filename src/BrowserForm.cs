@@ -1189,7 +1189,9 @@ public partial class BrowserForm : Form
 			browser.Size = toolStripContainer1.ContentPanel.ClientSize;
 		}
 		// Mono lays the address box out at the width of its text box's minimum size.
-		toolStripTextBox1.TextBox.MinimumSize = new Size(Math.Max(100, toolStrip1.Width - 200), 0);
+		toolStripTextBox1.TextBox.MinimumSize = new Size(Math.Max(100, toolStripContainer1.Width - 200), 0);
+		toolStripTextBox1.TextBox.Width = toolStripTextBox1.TextBox.MinimumSize.Width;
+		toolStrip1.PerformLayout();
 	}
 
 	private void toolStripContainer1_ContentPanel_SizeChanged(object sender, EventArgs e)
