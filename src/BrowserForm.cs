@@ -300,6 +300,9 @@ public partial class BrowserForm : Form
 		panel3.Visible = false;
 		// Mono paints a transparent strip black: give it the window's colour that it would show.
 		statusStrip1.BackColor = BackColor;
+		// Mono lays a strip's text box out at the width of its minimum size.
+		toolStripTextBox2.TextBox.MinimumSize = toolStripTextBox2.Size;
+		toolStripTextBox3.TextBox.MinimumSize = toolStripTextBox3.Size;
 		toolStripContainer1.Dock = DockStyle.Fill;
 		browser = new ChromiumWebBrowser(ReadSetting(Strings.BrowserSection, Strings.HomeKey));
 		toolStripContainer1.ContentPanel.Controls.Add(browser);
@@ -1188,7 +1191,7 @@ public partial class BrowserForm : Form
 		{
 			browser.Size = toolStripContainer1.ContentPanel.ClientSize;
 		}
-		// Mono lays the address box out at the width of its text box's minimum size.
+		// The address box takes the rest of the browser bar (Mono sizes it by its minimum size).
 		toolStripTextBox1.TextBox.MinimumSize = new Size(Math.Max(100, toolStripContainer1.Width - 200), 0);
 		toolStripTextBox1.TextBox.Width = toolStripTextBox1.TextBox.MinimumSize.Width;
 		toolStrip1.PerformLayout();
@@ -1222,9 +1225,6 @@ public partial class BrowserForm : Form
 		if (splitContainer1.Panel1MinSize > 0)
 		{
 			splitterDistance = splitContainer1.SplitterDistance;
-		panel3.Visible = false;
-		// Mono paints a transparent strip black: give it the window's colour that it would show.
-		statusStrip1.BackColor = BackColor;
 			splitContainer1.Panel1MinSize = 0;
 			splitContainer1.SplitterDistance = 0;
 		}
