@@ -459,6 +459,24 @@ public partial class BrowserForm : Form
 		return task.Result.Success && Strings.TrueValue.Equals(task.Result.Result);
 	}
 
+	private string EvaluateText(string script)
+	{
+		return WaitFor(browser.EvaluateScriptAsync(script).ContinueWith(new Func<Task<JavascriptResponse>, string>(ResponseText)));
+	}
+
+	private static string ClickScript(string path)
+	{
+		return Strings.ClickScriptStart + path + Strings.ScriptEnd;
+	}
+
+	private void EnableControls(bool enabled)
+	{
+		ControlsEnabler enabler = new ControlsEnabler();
+		enabler.Owner = this;
+		enabler.IsEnabled = enabled;
+		enabler.ApplyEnabledState();
+	}
+
 	private string WaitFor(Task<string> task)
 	{
 		StringTaskDispatch dispatch = new StringTaskDispatch();
@@ -512,7 +530,7 @@ public partial class BrowserForm : Form
 		string[] selection = new string[] { "", "", "", "" };
 		if (type != ElementType.ScrollSearchPage && type != ElementType.ScrollDetailPage)
 		{
-			selection = WaitFor(browser.EvaluateScriptAsync(Strings.SelectionScript).ContinueWith(new Func<Task<JavascriptResponse>, string>(ResponseText))).Split(new char[] { '\t' }, 4);
+			selection = EvaluateText(Strings.SelectionScript).Split(new char[] { '\t' }, 4);
 			if (selection.Length < 4)
 			{
 				MessageBox.Show(this, Strings.NoSelectionMessage, Strings.InfoCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -694,10 +712,7 @@ public partial class BrowserForm : Form
 
 	private void toolStripButton5_Click(object sender, EventArgs e)
 	{
-		ControlsEnabler enabler = new ControlsEnabler();
-		enabler.Owner = this;
-		enabler.IsEnabled = false;
-		enabler.ApplyEnabledState();
+		EnableControls(false);
 		SetEditingEnabled(false);
 		markers.Clear();
 		foreach (PageElement element in elements)
@@ -724,10 +739,13 @@ public partial class BrowserForm : Form
 	{
 		int[] pages = (int[])e.Argument;
 		int page = pages[0];
+		PageElement link = FindElement(ElementType.LinkDetailPage);
+		PageElement next = FindElement(ElementType.NextPage);
+		PageElement numbers = FindElement(ElementType.PageNumber);
 		OpenPage(startAddress);
 		for (int count = 1; ; count++)
 		{
-			string address = WaitFor(browser.EvaluateScriptAsync(Strings.AddressScript).ContinueWith(new Func<Task<JavascriptResponse>, string>(ResponseText)));
+			string address = EvaluateText(Strings.AddressScript);
 			AddressTextSetter addressSetter = new AddressTextSetter();
 			addressSetter.Owner = this;
 			addressSetter.Address = address;
@@ -739,13 +757,10 @@ public partial class BrowserForm : Form
 			RunActions(ElementType.DeleteSearchPage, ElementType.ScrollSearchPage, ElementType.ClickSearchPage);
 			string source = WaitFor(GetSource());
 			ParsePage(source, address, false);
-			PageElement link = FindElement(ElementType.LinkDetailPage);
 			if (link != null)
 			{
 				VisitDetailPages(NewParser(source, address, link, FindElement(ElementType.Parent)));
 			}
-			PageElement next = FindElement(ElementType.NextPage);
-			PageElement numbers = FindElement(ElementType.PageNumber);
 			string before = WaitFor(GetText());
 			page++;
 			if (stopRequested || (next == null && (numbers == null || page > pages[1])))
@@ -753,7 +768,7 @@ public partial class BrowserForm : Form
 				break;
 			}
 			isBusy = true;
-			if (!RunScript(next != null ? Strings.ClickScriptStart + next.Path + Strings.ScriptEnd : Strings.PageNumberScriptStart + DropLastIndex(numbers.Path) + Strings.ScriptArgumentSeparator + page + Strings.ScriptEnd))
+			if (!RunScript(next != null ? ClickScript(next.Path) : Strings.PageNumberScriptStart + DropLastIndex(numbers.Path) + Strings.ScriptArgumentSeparator + page + Strings.ScriptEnd))
 			{
 				break;
 			}
@@ -794,7 +809,7 @@ public partial class BrowserForm : Form
 			}
 			else if (element.Type == scroll || element.Type == click)
 			{
-				RunScript(element.Type == scroll ? Strings.ScrollScript : Strings.ClickScriptStart + element.Path + Strings.ScriptEnd);
+				RunScript(element.Type == scroll ? Strings.ScrollScript : ClickScript(element.Path));
 				Thread.Sleep(1000);
 			}
 		}
@@ -861,7 +876,7 @@ public partial class BrowserForm : Form
 			ParsePage(WaitFor(GetSource()), currentEntryKey, true);
 			PageElement back = FindElement(ElementType.ClickBack);
 			isBusy = true;
-			if (back == null || !RunScript(Strings.ClickScriptStart + back.Path + Strings.ScriptEnd))
+			if (back == null || !RunScript(ClickScript(back.Path)))
 			{
 				Invoke(new Action(browser.Back));
 			}
@@ -903,10 +918,7 @@ public partial class BrowserForm : Form
 		string file = Path.Combine(folder, DateTime.Now.ToString(Strings.CsvNameFormat));
 		File.WriteAllText(file, csv.ToString());
 		label8.Text = Strings.SavedStart + rows + Strings.SavedMiddle + file;
-		ControlsEnabler enabler = new ControlsEnabler();
-		enabler.Owner = this;
-		enabler.IsEnabled = true;
-		enabler.ApplyEnabledState();
+		EnableControls(true);
 		RefreshControls(true, true);
 	}
 
@@ -918,7 +930,7 @@ public partial class BrowserForm : Form
 		projectFile = "";
 		label2.Text = "";
 		label3.Text = "";
-		Navigate(ReadSetting(Strings.BrowserSection, Strings.HomeKey));
+		toolStripMenuItem17_Click(sender, e);
 	}
 
 	private void toolStripButton4_Click(object sender, EventArgs e)

@@ -75,10 +75,11 @@ namespace CefSharp.WinForms
 
 		public ChromiumWebBrowser(string address)
 		{
-			page = Start(address);
+			page = Start();
+			Load(address);
 		}
 
-		private async Task<IPage> Start(string address)
+		private async Task<IPage> Start()
 		{
 			LaunchOptions options = new LaunchOptions { ExecutablePath = "/usr/bin/chromium", Headless = true, Args = ChromiumArgs, DefaultViewport = null };
 			chromium = await Puppeteer.LaunchAsync(options).ConfigureAwait(false);
@@ -102,7 +103,6 @@ namespace CefSharp.WinForms
 			{
 				RaiseLoadingState(p, false);
 			};
-			Go(p.GoToAsync(address));
 			return p;
 		}
 
@@ -145,17 +145,6 @@ namespace CefSharp.WinForms
 			if (IsHandleCreated)
 			{
 				BeginInvoke(new Action(Invalidate));
-			}
-		}
-
-		private async void Go(Task action)
-		{
-			try
-			{
-				await action.ConfigureAwait(false);
-			}
-			catch (Exception)
-			{
 			}
 		}
 
