@@ -469,6 +469,11 @@ public partial class BrowserForm : Form
 		return Strings.ClickScriptStart + path + Strings.ScriptEnd;
 	}
 
+	private static string PageNumberScript(string path, int page)
+	{
+		return Strings.PageNumberScriptStart + DropLastIndex(path) + Strings.ScriptArgumentSeparator + page + Strings.ScriptEnd;
+	}
+
 	private void EnableControls(bool enabled)
 	{
 		ControlsEnabler enabler = new ControlsEnabler();
@@ -743,6 +748,15 @@ public partial class BrowserForm : Form
 		PageElement next = FindElement(ElementType.NextPage);
 		PageElement numbers = FindElement(ElementType.PageNumber);
 		OpenPage(startAddress);
+		if (next == null && numbers != null && page > 1)
+		{
+			isBusy = true;
+			if (!RunScript(PageNumberScript(numbers.Path, page)))
+			{
+				return;
+			}
+			WaitWhileBusy();
+		}
 		for (int count = 1; ; count++)
 		{
 			string address = EvaluateText(Strings.AddressScript);
@@ -768,7 +782,7 @@ public partial class BrowserForm : Form
 				break;
 			}
 			isBusy = true;
-			if (!RunScript(next != null ? ClickScript(next.Path) : Strings.PageNumberScriptStart + DropLastIndex(numbers.Path) + Strings.ScriptArgumentSeparator + page + Strings.ScriptEnd))
+			if (!RunScript(next != null ? ClickScript(next.Path) : PageNumberScript(numbers.Path, page)))
 			{
 				break;
 			}

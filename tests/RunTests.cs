@@ -14,10 +14,10 @@ public class RunTests
 		this.fixture = fixture;
 		fixture.NewProject();
 		fixture.Page("list2.html", "<ul><li><a href='d3.html'>Gamma</a></li></ul>");
-		for (int i = 1; i <= 3; i++)
+		for (int i = 1; i <= 4; i++)
 		{
 			fixture.Page("d" + i + ".html", "<p>Price " + i + "</p>");
-			fixture.Page("p" + i + ".html", "<div><a href='p1.html'>1</a> <a href='p2.html'>2</a> <a href='p3.html'>3</a></div><h2>Page " + i + "</h2>");
+			fixture.Page("p" + i + ".html", "<div><a href='p1.html'>1</a> <a href='p2.html'>2</a> <a href='p3.html'>3</a> <a href='p4.html'>4</a></div><h2>Page " + i + "</h2>");
 		}
 	}
 
@@ -48,10 +48,11 @@ public class RunTests
 	}
 
 	[Fact]
-	public void PageNumbersStopAtTheLastBoxNumber()
+	public void PageNumbersRunFromTheFirstBoxNumberToTheLast()
 	{
-		fixture.UI(() => ((ToolStripTextBox)fixture.Get("toolStripTextBox3")).Text = "2");
-		Assert.Equal("\"TextNode1\"\n\"Page 1\"\n\"Page 2\"\n", Run(fixture.Page("p1.html", "<div><a href='p1.html'>1</a> <a href='p2.html'>2</a> <a href='p3.html'>3</a></div><h2>Page 1</h2>"), "3\tFalse\tPageNumber1\t/html/body/div[1]/a[2]\n2\tFalse\tTextNode1\t/html/body/h2[1]", false));
+		fixture.UI(() => ((ToolStripTextBox)fixture.Get("toolStripTextBox2")).Text = "2");
+		fixture.UI(() => ((ToolStripTextBox)fixture.Get("toolStripTextBox3")).Text = "3");
+		Assert.Equal("\"TextNode1\"\n\"Page 2\"\n\"Page 3\"\n", Run(fixture.Page("p1.html", "<div><a href='p1.html'>1</a> <a href='p2.html'>2</a> <a href='p3.html'>3</a> <a href='p4.html'>4</a></div><h2>Page 1</h2>"), "3\tFalse\tPageNumber1\t/html/body/div[1]/a[2]\n2\tFalse\tTextNode1\t/html/body/h2[1]", false));
 	}
 
 	[Fact]
