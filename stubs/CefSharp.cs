@@ -91,6 +91,10 @@ namespace CefSharp.WinForms
 				{
 					AddressChanged(this, new AddressChangedEventArgs { Address = e.Frame.Url });
 				}
+				if (e.Frame.ParentFrame == null && e.Type == PuppeteerSharp.Cdp.Messaging.NavigationType.BackForwardCacheRestore)
+				{
+					RaiseLoadingState(p, false);
+				}
 			};
 			p.Request += delegate (object sender, RequestEventArgs e)
 			{
