@@ -6,6 +6,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Text.Json;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using PuppeteerSharp;
@@ -168,7 +169,8 @@ namespace CefSharp.WinForms
 
 		public void Load(string url)
 		{
-			if (!url.Contains(":"))
+			// A host name, with or without a port, opens over http; a real scheme (a colon not before a port) stays.
+			if (!Regex.IsMatch(url, "^[A-Za-z][A-Za-z0-9+.-]*:(?![0-9])"))
 			{
 				url = "http://" + url;
 			}
