@@ -748,14 +748,9 @@ public partial class BrowserForm : Form
 		PageElement next = FindElement(ElementType.NextPage);
 		PageElement numbers = FindElement(ElementType.PageNumber);
 		OpenPage(startAddress);
-		if (next == null && numbers != null && page > 1)
+		if (next == null && numbers != null && page > 1 && !ClickAndWait(PageNumberScript(numbers.Path, page)))
 		{
-			isBusy = true;
-			if (!RunScript(PageNumberScript(numbers.Path, page)))
-			{
-				return;
-			}
-			WaitWhileBusy();
+			return;
 		}
 		for (int count = 1; ; count++)
 		{
@@ -781,13 +776,7 @@ public partial class BrowserForm : Form
 			{
 				break;
 			}
-			isBusy = true;
-			if (!RunScript(next != null ? ClickScript(next.Path) : PageNumberScript(numbers.Path, page)))
-			{
-				break;
-			}
-			WaitWhileBusy();
-			if (WaitFor(GetText()) == before)
+			if (!ClickAndWait(next != null ? ClickScript(next.Path) : PageNumberScript(numbers.Path, page)) || WaitFor(GetText()) == before)
 			{
 				break;
 			}
@@ -802,6 +791,17 @@ public partial class BrowserForm : Form
 		Invoke(new Action(applier.MarkBusy));
 		Invoke(new Action(applier.NavigateTo));
 		WaitWhileBusy();
+	}
+
+	private bool ClickAndWait(string script)
+	{
+		isBusy = true;
+		if (!RunScript(script))
+		{
+			return false;
+		}
+		WaitWhileBusy();
+		return true;
 	}
 
 	private void WaitWhileBusy()

@@ -52,7 +52,7 @@ public class RunTests
 	{
 		fixture.UI(() => ((ToolStripTextBox)fixture.Get("toolStripTextBox2")).Text = "2");
 		fixture.UI(() => ((ToolStripTextBox)fixture.Get("toolStripTextBox3")).Text = "3");
-		Assert.Equal("\"TextNode1\"\n\"Page 2\"\n\"Page 3\"\n", Run(fixture.Page("p1.html", "<div><a href='p1.html'>1</a> <a href='p2.html'>2</a> <a href='p3.html'>3</a> <a href='p4.html'>4</a></div><h2>Page 1</h2>"), "3\tFalse\tPageNumber1\t/html/body/div[1]/a[2]\n2\tFalse\tTextNode1\t/html/body/h2[1]", false));
+		Assert.Equal("\"TextNode1\"\n\"Page 2\"\n\"Page 3\"\n", Run(new Uri(Path.Combine(fixture.Pages, "p1.html")).AbsoluteUri, "3\tFalse\tPageNumber1\t/html/body/div[1]/a[2]\n2\tFalse\tTextNode1\t/html/body/h2[1]", false));
 	}
 
 	[Fact]
