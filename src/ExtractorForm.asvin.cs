@@ -166,13 +166,13 @@ public partial class BrowserForm : Form
 		public BoolTaskDispatch Parent8;
 
 		/// <summary>
-		/// Runs on the UI thread through BeginInvoke. Exception is checked before Result, because
-		/// reading Result on a faulted task would throw. Finished is set last, so anyone polling it
-		/// sees the outcome already stored.
+		/// Runs on the UI thread through BeginInvoke. Exception and IsCanceled are checked before
+		/// Result, because reading Result on a faulted or cancelled task would throw. Finished is set
+		/// last, so anyone polling it sees the outcome already stored.
 		/// </summary>
 		internal void Complete()
 		{
-			if (Task.Exception == null)
+			if (Task.Exception == null && !Task.IsCanceled)
 			{
 				Parent8.Succeeded = Task.Result;
 			}
@@ -323,11 +323,11 @@ public partial class BrowserForm : Form
 		public StringTaskDispatch Parent5;
 
 		/// <summary>
-		/// A failed task yields an empty string rather than null.
+		/// A failed or cancelled task yields an empty string rather than null.
 		/// </summary>
 		internal void Complete()
 		{
-			if (Task.Exception == null)
+			if (Task.Exception == null && !Task.IsCanceled)
 			{
 				Parent5.Value = Task.Result;
 			}

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -75,6 +77,25 @@ public class RunTests
 		}
 		Assert.Equal("x@example.org", Parse(source, "Email", "/html/body/ul[1]/li[1]/a[2]", null)[0]);
 		Assert.Equal("", Parse(source, "TextNode", "/html/body/p[1]", null)[0]);
+	}
+
+	[Fact]
+	public void ACancelledScriptOrTextTaskEndsItsWaitAsAFailure()
+	{
+		CancellationToken cancelled = new CancellationToken(true);
+		Assert.Equal(false, Dispatch("BoolTaskDispatch", "Succeeded", Task.FromCanceled<bool>(cancelled)));
+		Assert.Equal("", Dispatch("StringTaskDispatch", "Value", Task.FromCanceled<string>(cancelled)));
+	}
+
+	// Hands a finished task to a dispatch as RunScript and WaitFor do, and gives its outcome once it has finished.
+	private object Dispatch(string name, string outcome, Task task)
+	{
+		Type type = typeof(BrowserForm).GetNestedType(name, BindingFlags.NonPublic);
+		object dispatch = Activator.CreateInstance(type, true);
+		type.GetField("Owner").SetValue(dispatch, fixture.Form);
+		type.GetMethod("Dispatch", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dispatch, new object[] { task });
+		FormFixture.WaitUntil(() => (bool)type.GetField("Finished").GetValue(dispatch), 5);
+		return type.GetField(outcome).GetValue(dispatch);
 	}
 
 	private System.Collections.Generic.List<string> Parse(string source, string type, string path, string parentPath)
