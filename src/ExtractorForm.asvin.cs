@@ -152,10 +152,10 @@ public partial class BrowserForm : Form
 
 		internal void Dispatch(Task<bool> task)
 		{
-			BoolTaskCallback b = new BoolTaskCallback();
-			b.Parent8 = this;
-			b.Task = task;
-			Owner.BeginInvoke(new Action(b.Complete));
+			BoolTaskCallback callback = new BoolTaskCallback();
+			callback.Dispatch = this;
+			callback.Task = task;
+			Owner.BeginInvoke(new Action(callback.Complete));
 		}
 	}
 
@@ -163,7 +163,7 @@ public partial class BrowserForm : Form
 	{
 		public Task<bool> Task;
 
-		public BoolTaskDispatch Parent8;
+		public BoolTaskDispatch Dispatch;
 
 		/// <summary>
 		/// Runs on the UI thread through BeginInvoke. Exception and IsCanceled are checked before
@@ -174,14 +174,14 @@ public partial class BrowserForm : Form
 		{
 			if (Task.Exception == null && !Task.IsCanceled)
 			{
-				Parent8.Succeeded = Task.Result;
+				Dispatch.Succeeded = Task.Result;
 			}
 			else
 			{
-				Parent8.Succeeded = false;
+				Dispatch.Succeeded = false;
 			}
 			Task.Dispose();
-			Parent8.Finished = true;
+			Dispatch.Finished = true;
 		}
 	}
 
@@ -195,10 +195,10 @@ public partial class BrowserForm : Form
 
 		internal void Dispatch(Task<bool> task)
 		{
-			BoolTaskCallbackB b = new BoolTaskCallbackB();
-			b.Parent2 = this;
-			b.Task = task;
-			Owner.BeginInvoke(new Action(b.Complete));
+			BoolTaskCallbackB callback = new BoolTaskCallbackB();
+			callback.Dispatch = this;
+			callback.Task = task;
+			Owner.BeginInvoke(new Action(callback.Complete));
 		}
 	}
 
@@ -206,20 +206,20 @@ public partial class BrowserForm : Form
 	{
 		public Task<bool> Task;
 
-		public BoolTaskDispatchB Parent2;
+		public BoolTaskDispatchB Dispatch;
 
 		internal void Complete()
 		{
 			if (Task.Exception == null)
 			{
-				Parent2.Succeeded = Task.Result;
+				Dispatch.Succeeded = Task.Result;
 			}
 			else
 			{
-				Parent2.Succeeded = false;
+				Dispatch.Succeeded = false;
 			}
 			Task.Dispose();
-			Parent2.Finished = true;
+			Dispatch.Finished = true;
 		}
 	}
 
@@ -233,10 +233,10 @@ public partial class BrowserForm : Form
 
 		internal void Dispatch(Task<bool> task)
 		{
-			BoolTaskCallbackC b = new BoolTaskCallbackC();
-			b.Parent3 = this;
-			b.Task = task;
-			Owner.BeginInvoke(new Action(b.Complete));
+			BoolTaskCallbackC callback = new BoolTaskCallbackC();
+			callback.Dispatch = this;
+			callback.Task = task;
+			Owner.BeginInvoke(new Action(callback.Complete));
 		}
 	}
 
@@ -244,20 +244,20 @@ public partial class BrowserForm : Form
 	{
 		public Task<bool> Task;
 
-		public BoolTaskDispatchC Parent3;
+		public BoolTaskDispatchC Dispatch;
 
 		internal void Complete()
 		{
 			if (Task.Exception == null)
 			{
-				Parent3.Succeeded = Task.Result;
+				Dispatch.Succeeded = Task.Result;
 			}
 			else
 			{
-				Parent3.Succeeded = false;
+				Dispatch.Succeeded = false;
 			}
 			Task.Dispose();
-			Parent3.Finished = true;
+			Dispatch.Finished = true;
 		}
 	}
 
@@ -271,10 +271,10 @@ public partial class BrowserForm : Form
 
 		internal void Dispatch(Task<bool> task)
 		{
-			BoolTaskCallbackD b = new BoolTaskCallbackD();
-			b.Parent4 = this;
-			b.Task = task;
-			Owner.BeginInvoke(new Action(b.Complete));
+			BoolTaskCallbackD callback = new BoolTaskCallbackD();
+			callback.Dispatch = this;
+			callback.Task = task;
+			Owner.BeginInvoke(new Action(callback.Complete));
 		}
 	}
 
@@ -282,20 +282,20 @@ public partial class BrowserForm : Form
 	{
 		public Task<bool> Task;
 
-		public BoolTaskDispatchD Parent4;
+		public BoolTaskDispatchD Dispatch;
 
 		internal void Complete()
 		{
 			if (Task.Exception == null)
 			{
-				Parent4.Succeeded = Task.Result;
+				Dispatch.Succeeded = Task.Result;
 			}
 			else
 			{
-				Parent4.Succeeded = false;
+				Dispatch.Succeeded = false;
 			}
 			Task.Dispose();
-			Parent4.Finished = true;
+			Dispatch.Finished = true;
 		}
 	}
 
@@ -309,10 +309,10 @@ public partial class BrowserForm : Form
 
 		internal void Dispatch(Task<string> task)
 		{
-			StringTaskCallback b = new StringTaskCallback();
-			b.Parent5 = this;
-			b.Task = task;
-			Owner.BeginInvoke(new Action(b.Complete));
+			StringTaskCallback callback = new StringTaskCallback();
+			callback.Dispatch = this;
+			callback.Task = task;
+			Owner.BeginInvoke(new Action(callback.Complete));
 		}
 	}
 
@@ -320,7 +320,7 @@ public partial class BrowserForm : Form
 	{
 		public Task<string> Task;
 
-		public StringTaskDispatch Parent5;
+		public StringTaskDispatch Dispatch;
 
 		/// <summary>
 		/// A failed or cancelled task yields an empty string rather than null.
@@ -329,14 +329,14 @@ public partial class BrowserForm : Form
 		{
 			if (Task.Exception == null && !Task.IsCanceled)
 			{
-				Parent5.Value = Task.Result;
+				Dispatch.Value = Task.Result;
 			}
 			else
 			{
-				Parent5.Value = "";
+				Dispatch.Value = "";
 			}
 			Task.Dispose();
-			Parent5.Finished = true;
+			Dispatch.Finished = true;
 		}
 	}
 
@@ -350,10 +350,10 @@ public partial class BrowserForm : Form
 
 		internal void Dispatch(Task<string> task)
 		{
-			StringTaskCallbackB b = new StringTaskCallbackB();
-			b.Parent6 = this;
-			b.Task = task;
-			Owner.BeginInvoke(new Action(b.Complete));
+			StringTaskCallbackB callback = new StringTaskCallbackB();
+			callback.Dispatch = this;
+			callback.Task = task;
+			Owner.BeginInvoke(new Action(callback.Complete));
 		}
 	}
 
@@ -361,20 +361,20 @@ public partial class BrowserForm : Form
 	{
 		public Task<string> Task;
 
-		public StringTaskDispatchB Parent6;
+		public StringTaskDispatchB Dispatch;
 
 		internal void Complete()
 		{
 			if (Task.Exception == null)
 			{
-				Parent6.Value = Task.Result;
+				Dispatch.Value = Task.Result;
 			}
 			else
 			{
-				Parent6.Value = "";
+				Dispatch.Value = "";
 			}
 			Task.Dispose();
-			Parent6.Finished = true;
+			Dispatch.Finished = true;
 		}
 	}
 
@@ -454,10 +454,10 @@ public partial class BrowserForm : Form
 
 		internal void Dispatch(Task<bool> task)
 		{
-			BoolTaskCallbackE b = new BoolTaskCallbackE();
-			b.Parent7 = this;
-			b.Task = task;
-			Owner.BeginInvoke(new Action(b.Complete));
+			BoolTaskCallbackE callback = new BoolTaskCallbackE();
+			callback.Dispatch = this;
+			callback.Task = task;
+			Owner.BeginInvoke(new Action(callback.Complete));
 		}
 	}
 
@@ -465,20 +465,20 @@ public partial class BrowserForm : Form
 	{
 		public Task<bool> Task;
 
-		public BoolTaskDispatchE Parent7;
+		public BoolTaskDispatchE Dispatch;
 
 		internal void Complete()
 		{
 			if (Task.Exception == null)
 			{
-				Parent7.Succeeded = Task.Result;
+				Dispatch.Succeeded = Task.Result;
 			}
 			else
 			{
-				Parent7.Succeeded = false;
+				Dispatch.Succeeded = false;
 			}
 			Task.Dispose();
-			Parent7.Finished = true;
+			Dispatch.Finished = true;
 		}
 	}
 
