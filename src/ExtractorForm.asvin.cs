@@ -428,9 +428,9 @@ public partial class BrowserForm : Form
 				Owner.SetEditingEnabled(true);
 				try
 				{
-					for (short num = 0; num < Owner.markers.Count; num = (short)(num + 1))
+					for (int i = 0; i < Owner.markers.Count; i++)
 					{
-						Owner.markers[num].Clear();
+						Owner.markers[i].Clear();
 					}
 				}
 				catch (Exception ex)
@@ -493,8 +493,8 @@ public partial class BrowserForm : Form
 			// Lines must hold at least four entries. The replaced text is used as a format string
 			// with Environment.NewLine as its only argument, so any other braces in it must be
 			// doubled or Format throws.
-			string @string = Lines[3].Replace(Strings.LineBreakToken, Strings.FormatLineBreak);
-			MessageBox.Show(mainWindow, string.Format(@string, Environment.NewLine), Strings.InfoCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			string message = Lines[3].Replace(Strings.LineBreakToken, Strings.FormatLineBreak);
+			MessageBox.Show(mainWindow, string.Format(message, Environment.NewLine), Strings.InfoCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		}
 	}
 
@@ -568,7 +568,7 @@ public partial class BrowserForm : Form
 		internal void UpdateReloadButton()
 		{
 			// The page counts as loading while it cannot be reloaded.
-			Owner.SetLoading(LoadState.CanReload == false);
+			Owner.SetLoading(!LoadState.CanReload);
 		}
 	}
 
@@ -827,7 +827,6 @@ public partial class BrowserForm : Form
 				}
 				try
 				{
-					string result2;
 					TaskAwaiter<string> awaiter;
 					if (num != 0)
 					{
@@ -846,8 +845,7 @@ public partial class BrowserForm : Form
 						Awaiter = default(TaskAwaiter<string>);
 						num = (State = -1);
 					}
-					result2 = awaiter.GetResult();
-					Result = result2;
+					Result = awaiter.GetResult();
 				}
 				catch
 				{
@@ -935,8 +933,7 @@ public partial class BrowserForm : Form
 				}
 				if (sourceRequested)
 				{
-					string result = awaiter.GetResult();
-					obj.pageSource = result;
+					obj.pageSource = awaiter.GetResult();
 				}
 				obj.UpdateLoadingState(!ReloadState.LoadState.CanReload, false);
 				// The reload button is changed through the UI dispatcher because this event can
@@ -988,7 +985,6 @@ public partial class BrowserForm : Form
 				}
 				try
 				{
-					string result2;
 					TaskAwaiter<string> awaiter;
 					if (num != 0)
 					{
@@ -1007,8 +1003,7 @@ public partial class BrowserForm : Form
 						Awaiter = default(TaskAwaiter<string>);
 						num = (State = -1);
 					}
-					result2 = awaiter.GetResult();
-					Result = result2;
+					Result = awaiter.GetResult();
 				}
 				catch
 				{
