@@ -383,10 +383,10 @@ public partial class BrowserForm : Form
 
 	private void SetCanGoBack(bool canGoBack)
 	{
-		ButtonEnabler enabler = new ButtonEnabler();
+		BackEnabler enabler = new BackEnabler();
 		enabler.Owner = this;
-		enabler.IsEnabled = canGoBack;
-		UiDispatcher.RunOnUi(this, new Action(enabler.ApplyEnabled));
+		enabler.CanGoBack = canGoBack;
+		UiDispatcher.RunOnUi(this, new Action(enabler.ApplyBackEnabled));
 	}
 
 	private void SetCanGoForward(bool canGoForward)
@@ -846,7 +846,7 @@ public partial class BrowserForm : Form
 		{
 			if (IsValueField(elements[i]) && elements[i].Detail == detail)
 			{
-				ParserRunnerB runner = new ParserRunnerB();
+				IndexedParserRunner runner = new IndexedParserRunner();
 				runner.Parser = NewParser(source, address, elements[i], parent);
 				runner.Context = new ParseContext();
 				runner.Context.Index = i;

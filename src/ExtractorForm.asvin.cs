@@ -596,15 +596,15 @@ public partial class BrowserForm : Form
 		}
 	}
 
-	private sealed class ButtonEnabler
+	private sealed class BackEnabler
 	{
 		public BrowserForm Owner;
 
-		public bool IsEnabled;
+		public bool CanGoBack;
 
-		internal void ApplyEnabled()
+		internal void ApplyBackEnabled()
 		{
-			Owner.toolStripButton1.Enabled = IsEnabled;
+			Owner.toolStripButton1.Enabled = CanGoBack;
 		}
 	}
 
@@ -777,7 +777,7 @@ public partial class BrowserForm : Form
 		public BrowserForm Owner;
 	}
 
-	private sealed class ParserRunnerB
+	private sealed class IndexedParserRunner
 	{
 		public PageParser Parser;
 
